@@ -1,0 +1,35 @@
+namespace DalriRio_DZFP_BW.InnerData
+{
+    public class CommonData
+    {
+        /// <summary>
+        /// Trade type codes sent in the request TradeType field. The query and refund-query codes
+        /// pair with SALE and REFUND.
+        /// </summary>
+        public const string TRADETYPE_SALE = "SALE";
+        public const string TRADETYPE_QUERY = "SALEQUERY";
+        public const string TRADETYPE_REFUND = "REFUND";
+        public const string TRADETYPE_REFUNDQUERY = "REFUNDQUERY";
+
+        /// <summary>
+        /// Maps a channel to its wire code. CT_YLEWM has no case, so it falls to the default and
+        /// yields an empty string, although its Description attribute carries a code.
+        /// </summary>
+        public static string GetChannelType(ChannelType channelType)
+        {
+            switch (channelType)
+            {
+                case ChannelType.CT_BANK:
+                    return "BANK";
+                case ChannelType.CT_WX:
+                    return "WECHAT";
+                case ChannelType.CT_ZFB:
+                    return "ALIPAY";
+                case ChannelType.CT_OTHERS:
+                    return "OTHER";
+                default:
+                    return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json.Linq;
+
+using System.Security.Cryptography;
+
+namespace SdkTest
+{
+    class Program
+    {
+    }
+}
