@@ -38,10 +38,6 @@ namespace DalriRio_DZFP_BW.Bussiness
                 req.ContentLength = postBytes.Length;
                 req.Timeout = 60000;
                 req.Headers.Add("login-channel", "EA");
-                // Content-Type is also set through the ContentType property above. Depending on
-                // the framework, adding it again as a raw header may throw, and the catch below
-                // would then return false.
-                req.Headers.Add("Content-Type", "application/json");
                 if (!string.IsNullOrEmpty(accessToken))
                 {
                     req.Headers.Add("X-AuthorizationToken", accessToken);
@@ -134,7 +130,7 @@ namespace DalriRio_DZFP_BW.Bussiness
             string key = File.ReadAllText(strPublicKeyPath);
             // The key file must hold only a Base64 modulus. Literal backslash-r-backslash-n text
             // sequences are removed, but real line breaks are not.
-            key = "<RSAKeyValue><Modulus>"+key.Replace("\\r\\n","")+"</Modulus><Exponent>DEMO-EXPONENT</Exponent></RSAKeyValue>";
+            key = "<RSAKeyValue><Modulus>"+key.Replace("\\r\\n","")+"</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
             var rsa = new System.Security.Cryptography.RSACryptoServiceProvider();
             rsa.FromXmlString(key);
 

@@ -12,8 +12,8 @@ namespace DalriRio_DZFP_BW.InnerData
         public const string TRADETYPE_REFUNDQUERY = "REFUNDQUERY";
 
         /// <summary>
-        /// Maps a channel to its wire code. CT_YLEWM has no case, so it falls to the default and
-        /// yields an empty string, although its Description attribute carries a code.
+        /// Maps a channel to the wire code its Description attribute names; a value outside the
+        /// enum yields an empty string.
         /// </summary>
         public static string GetChannelType(ChannelType channelType)
         {
@@ -25,6 +25,8 @@ namespace DalriRio_DZFP_BW.InnerData
                     return "WECHAT";
                 case ChannelType.CT_ZFB:
                     return "ALIPAY";
+                case ChannelType.CT_YLEWM:
+                    return "YLEWM";
                 case ChannelType.CT_OTHERS:
                     return "OTHER";
                 default:

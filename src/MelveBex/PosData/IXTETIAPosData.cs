@@ -442,6 +442,12 @@ namespace MelveBex.PosData
         public List<Goods> goodslist;
         public List<Payment> paymentlist;
     }
+    /// <summary>
+    /// One payment of a trade (TradeDetails.paymentlist); no member of it is read here.
+    /// </summary>
+    public class Payment
+    {
+    }
     public class ConfigInfo
     {
         private int id;

@@ -215,7 +215,7 @@ namespace MelveBex.Utils
             int f = DateTime.Now.Minute;
 
             //24个钟点,一钟点分4个时段,一个时段15分钟,从第二个字节起为0时第1时段。依此类推
-            if (c * 4 + f / 15 + 1 > zksd.Length)
+            if (c * 4 + f / 15 + 1 >= zksd.Length)
             {
                 return false;
             }
