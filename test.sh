@@ -19,4 +19,4 @@ CREATE DATABASE posdb OWNER pos;
 SQL
 PGPASSWORD=pos psql -h 127.0.0.1 -U pos -d posdb -v ON_ERROR_STOP=1 -q -f src/DalriRio_DZFP_BW/DBProc/POS_INTERFACE.sql
 
-dotnet test
+dotnet test --logger "console;verbosity=normal"
