@@ -1,8 +1,11 @@
 using DalriRio_DZFP_BW.Data;
 using DalriRio_DZFP_BW.DBProc;
 using MelveBex.Utils;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace UnitTests
@@ -52,6 +55,22 @@ namespace UnitTests
                     Assert.Equal(ConnectionState.Open, conn.State);
                 }
             }
+            DbDataAdapter adapter;
+            using (DBConnManager.GetDBConnection("ERPDB", out adapter))
+                Assert.NotNull(adapter);
+        }
+
+        [Fact]
+        public void ConnectionsMadeAtOnceKeepTheirOwnSettings()
+        {
+            string erp = ConfigurationManager.ConnectionStrings["ERPDB"].ConnectionString;
+            string load = ConfigurationManager.ConnectionStrings["LOADDB"].ConnectionString;
+            int mixed = 0;
+            Thread loads = new Thread(() => mixed = Enumerable.Range(0, 20000).Count(i => DBConnManager.GetDBConnection_LOAD().ConnectionString != load));
+            loads.Start();
+            Assert.Equal(0, Enumerable.Range(0, 20000).Count(i => DBConnManager.GetDBConnection().ConnectionString != erp));
+            loads.Join();
+            Assert.Equal(0, mixed);
         }
     }
 }

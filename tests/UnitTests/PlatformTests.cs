@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -153,6 +154,16 @@ namespace UnitTests
             string log = Path.Combine(ConfigurationManager.AppSettings["logPath"], "Service" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             Assert.Contains("[T9]_", ReadShared(log));
             Assert.Contains("[APP01] \r\ndata:service-line", ReadShared(log));
+
+            // Two threads switching the shared writer between the day file and the service file lose no line.
+            string dir = Path.Combine(ConfigurationManager.AppSettings["logPath"], Guid.NewGuid().ToString("N"));
+            Thread days = new Thread(() => { for (int i = 0; i < 1000; i++) LogFileWriter.Write(dir, "day " + i); });
+            days.Start();
+            for (int i = 0; i < 1000; i++) LogFileWriter.WriteService(dir, "service " + i);
+            days.Join();
+            string date = DateTime.Now.ToString("yyyy-MM-dd");
+            Assert.Equal(1000, ReadShared(Path.Combine(dir, date + ".log")).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+            Assert.Equal(1000, ReadShared(Path.Combine(dir, "Service" + date + ".log")).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
         }
 
         [Fact]

@@ -93,6 +93,7 @@ namespace UnitTests
         {
             string legacy = Encoding.GetEncoding(850).GetString(Encoding.GetEncoding(936).GetBytes("电子发票"));
             Assert.Equal("电子发票", CommonUtils.GetChinese(legacy));
+            Assert.Equal("电子发票", CommonUtils.cp850ToGbk(legacy));
             Assert.Null(CommonUtils.GetChinese(null));
         }
 
@@ -144,7 +145,8 @@ namespace UnitTests
             table.Columns.Add("B", typeof(int));
             table.Columns.Add("T", typeof(DateTime));
             table.Columns.Add("M", typeof(string));
-            table.Rows.Add(42, 2.5, "abc", 1, new DateTime(2026, 12, 14), "1.5");
+            table.Columns.Add("F", typeof(bool));
+            table.Rows.Add(42, 2.5, "abc", 1, new DateTime(2026, 12, 14), "1.5", true);
             table.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
 
             using (DataTableReader reader = table.CreateDataReader())
@@ -156,6 +158,7 @@ namespace UnitTests
                 Assert.True(DbUtils.GetBool(reader, 3));
                 Assert.Equal(new DateTime(2026, 12, 14), DbUtils.GetDateTime(reader, 4));
                 Assert.Equal(150, DbUtils.GetMoney(reader, 5));
+                Assert.True(DbUtils.GetBool(reader, 6));
 
                 Assert.True(reader.Read());
                 Assert.Equal(0, DbUtils.GetInt(reader, 0));

@@ -47,10 +47,13 @@ namespace DalriRio_DZFP_BW.Bussiness
                     stream.Write(postBytes, 0, postBytes.Length);
                 }
 
-                // The response and reader are never disposed. A non-2xx status makes GetResponse
-                // throw, so the call returns false.
-                StreamReader reader = new StreamReader(req.GetResponse().GetResponseStream());
-                string responseString = reader.ReadToEnd().Trim();
+                // A non-2xx status makes GetResponse throw, so the call returns false.
+                string responseString;
+                using (WebResponse resp = req.GetResponse())
+                using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
+                {
+                    responseString = reader.ReadToEnd().Trim();
+                }
                 response = responseString;
                 LogHelper.InfoInterface("接口接收 ", "[" + url + "]数据:" + response);
                 return true;

@@ -296,8 +296,8 @@ namespace MelveBex.Utils
         {
             Encoding gbk = Encoding.GetEncoding("gbk");
             Encoding cp850 = Encoding.GetEncoding("cp850");
-            byte[] unicodeBytes = gbk.GetBytes(str);
-            unicodeBytes = Encoding.Convert(cp850, gbk, unicodeBytes);
+            byte[] unicodeBytes = Encoding.Unicode.GetBytes(str);
+            unicodeBytes = Encoding.Convert(Encoding.Unicode, cp850, unicodeBytes);
             return gbk.GetString(unicodeBytes);
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Data.Common;
 using System.Data.SqlClient;
@@ -12,7 +13,7 @@ namespace MelveBex.Utils
         /// <param name="name">连接字符串名</param>
         /// <param name="adapter"></param>
         /// <returns></returns>
-        public static DbConnection GetDBConnection(string name, DbDataAdapter adapter)
+        public static DbConnection GetDBConnection(string name, out DbDataAdapter adapter)
         {
             ConnectionStringSettings connsetting = ConfigurationManager.ConnectionStrings[name];
             DbProviderFactory factory = DbProviderFactories.GetFactory(connsetting.ProviderName);
@@ -22,7 +23,9 @@ namespace MelveBex.Utils
             return mConn;
         }
 
+        [ThreadStatic]
         private static string DbConnStr = null;
+        [ThreadStatic]
         private static DbProviderFactory DbProviderFactory = null;
 
         /// <summary>

@@ -34,6 +34,8 @@ namespace MelveBex.Utils
 
         public static bool GetBool(DbDataReader reader, int index)
         {
+            if (!reader.IsDBNull(index) && reader.GetValue(index) is bool)
+                return (bool)reader.GetValue(index);
             if (GetInt(reader, index) == 0)
                 return false;
             else

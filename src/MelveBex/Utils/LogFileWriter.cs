@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 
 namespace MelveBex.Utils
 {
@@ -33,6 +34,7 @@ namespace MelveBex.Utils
         /// </summary>
         /// <param name="pathName"></param>
         /// <param name="logText"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Write(string pathName, string logText)
         {
             //每天一个文件
@@ -120,6 +122,7 @@ namespace MelveBex.Utils
         /// </summary>
         /// <param name="pathName"></param>
         /// <param name="logText"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void WriteService(string pathName, string logText)
         {
             string strFileName = "Service";

@@ -38,9 +38,12 @@ namespace PosProcLibrary.Utils
                     newStream.Write(requestData, 0, requestData.Length);
                 }
 
-                WebResponse httpWebResponse = httpWebRequest.GetResponse();
-                StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream());
-                String respString = sr.ReadToEnd().Trim();
+                String respString;
+                using (WebResponse httpWebResponse = httpWebRequest.GetResponse())
+                using (StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream()))
+                {
+                    respString = sr.ReadToEnd().Trim();
+                }
 
                 response = respString;
                 CommonUtils.WriteLog(url + "接口返回数据：" + response, "B-B");
