@@ -211,19 +211,19 @@ namespace MelveBex.Utils
 
         public static bool InDiscountPeriod(byte[] zksd)
         {
-            int c = DateTime.Now.Hour;
-            int f = DateTime.Now.Minute;
+            int hour = DateTime.Now.Hour;
+            int minute = DateTime.Now.Minute;
 
             //24个钟点,一钟点分4个时段,一个时段15分钟,从第二个字节起为0时第1时段。依此类推
-            if (c * 4 + f / 15 + 1 >= zksd.Length)
+            if (hour * 4 + minute / 15 + 1 >= zksd.Length)
             {
                 return false;
             }
 
-            int a = zksd[c * 4 + f / 15 + 1];
+            int slotDays = zksd[hour * 4 + minute / 15 + 1];
 
-            int d = (int)DateTime.Now.DayOfWeek;
-            return (a & (1 << d)) > 0;
+            int weekDay = (int)DateTime.Now.DayOfWeek;
+            return (slotDays & (1 << weekDay)) > 0;
         }
 
         #region 通过money直接返回金额
