@@ -62,8 +62,7 @@ namespace MelveBex.Utils
             if (scr == null)
                 return scr;
 
-            byte[] byteScr = new byte[scr.Length];
-            byteScr = Encoding.GetEncoding(scrCodepage).GetBytes(scr);
+            byte[] byteScr = Encoding.GetEncoding(scrCodepage).GetBytes(scr);
 
             return Encoding.GetEncoding(desCodepage).GetString(byteScr);
         }
@@ -178,13 +177,13 @@ namespace MelveBex.Utils
         /// <returns></returns>
         public static string Decrypt(byte[] s)
         {
-            ushort keyword = 26493;
+            ushort keyword = PasswordEncryptUtils.KeyWord;
             byte[] intext = new byte[s.Length];
 
             for (int i = 0; i < s.Length; i++)
             {
-                intext[i] = (byte)(((byte)s[i]) ^ (keyword >> 8));
-                keyword = (ushort)(((s[i] + keyword) * 21469) + 12347);
+                intext[i] = (byte)(s[i] ^ (keyword >> 8));
+                keyword = (ushort)(((s[i] + keyword) * PasswordEncryptUtils.C1) + PasswordEncryptUtils.C2);
             }
 
             return Encoding.Default.GetString(intext, 0, intext.Length);
@@ -197,13 +196,13 @@ namespace MelveBex.Utils
         /// <returns></returns>
         public static byte[] Encrypt(byte[] s)
         {
-            ushort keyword = 26493;
+            ushort keyword = PasswordEncryptUtils.KeyWord;
             byte[] df = new byte[s.Length];//加密后的字符串
 
             for (int i = 0; i < s.Length; i++)
             {
-                df[i] = (byte)(((byte)s[i]) ^ (keyword >> 8));
-                keyword = (ushort)(((df[i] + keyword) * 21469) + 12347);
+                df[i] = (byte)(s[i] ^ (keyword >> 8));
+                keyword = (ushort)(((df[i] + keyword) * PasswordEncryptUtils.C1) + PasswordEncryptUtils.C2);
             }
 
             return df;
@@ -229,7 +228,7 @@ namespace MelveBex.Utils
         #region 通过money直接返回金额
         public static double MoneyToDouble(int money)
         {
-            return (double)money / (double)100;
+            return (double)money / 100;
         }
 
         public static string MoneyToString(int money)
@@ -239,7 +238,7 @@ namespace MelveBex.Utils
 
         public static decimal MoneyToDecimal(int money)
         {
-            return ((decimal)money / (decimal)100);
+            return ((decimal)money / 100);
         }
 
         #endregion
@@ -311,7 +310,6 @@ namespace MelveBex.Utils
         /// <returns></returns>
         public static byte[] DesDecryptBF8(byte[] inData)
         {
-            byte[] key = btKey;
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
             des.Mode = CipherMode.ECB;
             des.Padding = PaddingMode.None;
@@ -319,7 +317,7 @@ namespace MelveBex.Utils
             {
                 try
                 {
-                    using (CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(btKey, key), CryptoStreamMode.Write))
+                    using (CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(btKey, btKey), CryptoStreamMode.Write))
                     {
                         cs.Write(inData, 0, inData.Length);
                         cs.FlushFinalBlock();

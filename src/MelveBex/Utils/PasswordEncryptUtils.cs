@@ -4,11 +4,11 @@ namespace MelveBex.Utils
 {
     public class PasswordEncryptUtils
     {
-        private const int C1 = 21469;
+        internal const int C1 = 21469;
 
-        private const int C2 = 12347;
+        internal const int C2 = 12347;
 
-        private const int KeyWord = 26493;
+        internal const int KeyWord = 26493;
 
         private static string Encrypt(string src)
         {
