@@ -48,13 +48,11 @@ namespace DalriRio_DZFP_BW.Bussiness
                 }
 
                 // A non-2xx status makes GetResponse throw, so the call returns false.
-                string responseString;
                 using (WebResponse resp = req.GetResponse())
                 using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
                 {
-                    responseString = reader.ReadToEnd().Trim();
+                    response = reader.ReadToEnd().Trim();
                 }
-                response = responseString;
                 LogHelper.InfoInterface("接口接收 ", "[" + url + "]数据:" + response);
                 return true;
             }
@@ -82,8 +80,7 @@ namespace DalriRio_DZFP_BW.Bussiness
                 // A timeout of -1 means the request has no client-side timeout.
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
-                IRestResponse tempResponse = client.Execute(request);
-                response = tempResponse.Content;
+                response = client.Execute(request).Content;
                 LogHelper.InfoInterface("接口返回 ", response);
                 return true;
             }
@@ -115,8 +112,7 @@ namespace DalriRio_DZFP_BW.Bussiness
                     request.AddHeader("X-AuthorizationToken", accessToken);
                 }
                 request.AddParameter("application/json", data, ParameterType.RequestBody);
-                IRestResponse tempResponse = client.Execute(request);
-                response = tempResponse.Content;
+                response = client.Execute(request).Content;
                 LogHelper.InfoInterface("接口接收 ", "[" + url + "]数据:" + response);
                 return true;
             }

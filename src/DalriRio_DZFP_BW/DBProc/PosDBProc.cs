@@ -23,9 +23,8 @@ namespace DalriRio_DZFP_BW.DBProc
             StringBuilder sb = new StringBuilder();
             try
             {
-                var prms = new object();
                 sb.Append("select ID,NAME,APPKEY,APPSECRET,URL,VAL1,VAL2,VAL3,VAL4 from POS_INTERFACE WHERE ID=:ID ");
-                prms = new { ID = interfaceId };
+                var prms = new { ID = interfaceId };
                 DataTable dataTable = DbHelper.SelectAll(sb.ToString(), prms);
                 // Only the first row is used if the ID matches more than one.
                 if (dataTable != null && dataTable.Rows.Count > 0)
@@ -66,7 +65,6 @@ namespace DalriRio_DZFP_BW.DBProc
             StringBuilder sb = new StringBuilder();
             try
             {
-                var prms = new object();
                 sb.Append(" update POS_INTERFACE set ");
                 if (!string.IsNullOrEmpty(dateTime))
                 {
@@ -85,12 +83,12 @@ namespace DalriRio_DZFP_BW.DBProc
                 // false.
                 sb.Append(" WHERE ID= :ID");
                 // All three parameters are always bound, even those the SQL text leaves out.
-                prms = new { VAL1 = token, VAL2 = dateTime, ID = id };
+                var prms = new { VAL1 = token, VAL2 = dateTime, ID = id };
 
-                int flag = DbHelper.InsertOrUpdateSqlWithTran(sb.ToString(), prms);
+                int rows = DbHelper.InsertOrUpdateSqlWithTran(sb.ToString(), prms);
                 // Reports true only when at least one row changed, so an ID with no row yields
                 // false and leaves msg empty.
-                if (flag > 0)
+                if (rows > 0)
                 {
                     return true;
                 }

@@ -13,8 +13,7 @@ namespace MelveBex.Utils
         /// <returns></returns>
         public static string SerializeObject(object o)
         {
-            var mString = JsonConvert.SerializeObject(o);
-            return mString;
+            return JsonConvert.SerializeObject(o);
         }
 
         /// <summary>
@@ -26,25 +25,20 @@ namespace MelveBex.Utils
         {
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
-            object o = serializer.Deserialize(new JsonTextReader(sr), typeof(T));
-            T t = o as T;
-            return t;
+            return serializer.Deserialize(new JsonTextReader(sr), typeof(T)) as T;
         }
 
         public static List<T> DeserializeJsonToList<T>(string json) where T : class
         {
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
-            object o = serializer.Deserialize(new JsonTextReader(sr), typeof(List<T>));
-            List<T> list = o as List<T>;
-            return list;
+            return serializer.Deserialize(new JsonTextReader(sr), typeof(List<T>)) as List<T>;
         }
 
         //匿名类反序列化
         public static T DeserializeAnonymousType<T>(string json, T anonymousTypeObject)
         {
-            T t = JsonConvert.DeserializeAnonymousType(json, anonymousTypeObject);
-            return t;
+            return JsonConvert.DeserializeAnonymousType(json, anonymousTypeObject);
         }
     }
 }

@@ -38,14 +38,12 @@ namespace PosProcLibrary.Utils
                     newStream.Write(requestData, 0, requestData.Length);
                 }
 
-                String respString;
                 using (WebResponse httpWebResponse = httpWebRequest.GetResponse())
                 using (StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream()))
                 {
-                    respString = sr.ReadToEnd().Trim();
+                    response = sr.ReadToEnd().Trim();
                 }
 
-                response = respString;
                 CommonUtils.WriteLog(url + "接口返回数据：" + response, "B-B");
                 return true;
             }
