@@ -38,9 +38,7 @@ namespace MelveBex.Utils
         public static void Write(string pathName, string logText)
         {
             //每天一个文件
-            DateTime now = DateTime.Now;
-            now = now.Date;
-            string fileName = now.ToString("yyyy-MM-dd") + ".log";
+            string fileName = DateTime.Now.ToString("yyyy-MM-dd") + ".log";
 
             //创建目录
             if (!Directory.Exists(pathName))
@@ -75,7 +73,7 @@ namespace MelveBex.Utils
             }
             else
             {
-                if (myWriter.FileName == Path.Combine(pathName, fileName))
+                if (myWriter.FileName == fullName)
                 {
                     lock (sync)
                     {
@@ -95,7 +93,7 @@ namespace MelveBex.Utils
                         myWriter.Close();
                         myWriter.Dispose();
 
-                        myWriter = new MyStreamWriter(Path.Combine(pathName, fileName), true);
+                        myWriter = new MyStreamWriter(fullName, true);
                     }
                     catch
                     {
@@ -128,9 +126,7 @@ namespace MelveBex.Utils
             string strFileName = "Service";
 
             //每天一个文件
-            DateTime now = DateTime.Now;
-            now = now.Date;
-            string fileName = strFileName + now.ToString("yyyy-MM-dd") + ".log";
+            string fileName = strFileName + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
 
             //创建目录
             if (!Directory.Exists(pathName))
@@ -165,7 +161,7 @@ namespace MelveBex.Utils
             }
             else
             {
-                if (myWriter.FileName == Path.Combine(pathName, fileName))
+                if (myWriter.FileName == fullName)
                 {
                     lock (sync)
                     {
@@ -185,7 +181,7 @@ namespace MelveBex.Utils
                         myWriter.Close();
                         myWriter.Dispose();
 
-                        myWriter = new MyStreamWriter(Path.Combine(pathName, fileName), true);
+                        myWriter = new MyStreamWriter(fullName, true);
                     }
                     catch
                     {
